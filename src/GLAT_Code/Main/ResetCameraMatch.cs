@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class CameraReset : MonoBehaviour
+{
+    
+    public Vector3 startposition = new Vector3(0,0,0);
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        if(Input.GetKeyDown(KeyCode.Tab))
+        {
+            GameObject parent = GameObject.Find("MainCameraParent");
+            parent.transform.position = startposition;
+            GameObject camera = parent.transform.GetChild(0).gameObject;
+            parent.transform.position = -camera.transform.position;
+
+            
+
+        }
+    }
+}
