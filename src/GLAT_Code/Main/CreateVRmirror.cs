@@ -35,7 +35,7 @@ public class VRmirror : MonoBehaviour
         {
             mirror_bool = false;
         }
-        this.gameObject.transform.position = new Vector3(cam.transform.position.x, cam.transform.position.y, Mathf.Abs(cam.transform.position.z-GlassMirror.transform.position.z));
+        this.gameObject.transform.position = new Vector3(cam.transform.position.x, cam.transform.position.y, 2*GlassMirror.transform.position.z-cam.transform.position.z);
         this.gameObject.transform.localRotation = new Quaternion(-cam.transform.localRotation.x, cam.transform.localRotation.y, cam.transform.localRotation.z, -cam.transform.localRotation.w);
     }
     public void Update()
