@@ -42,11 +42,6 @@ namespace UnityEngine
         public override string ToString() => Vector3.Text(x, y, z, w);
     }
 
-    public static class Mathf
-    {
-        public static float Abs(float f) => Math.Abs(f);
-    }
-
     public static class Time
     {
         public static float deltaTime;
