@@ -39,8 +39,7 @@ public class Freezing : MonoBehaviour
         {
 
             
-            Quaternion Z = InputTracking.GetLocalRotation(XRNode.Head);
-            this.transform.localRotation = Quaternion.Inverse(Z);
+            this.transform.localRotation = Quaternion.Inverse(InputTracking.GetLocalRotation(XRNode.Head));
             
         }
         if(Input.GetKeyDown(KeyCode.P))
