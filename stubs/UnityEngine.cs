@@ -12,6 +12,7 @@ namespace UnityEngine
             (this.x, this.y, this.z) = (x, y, z);
         }
 
+        public static Vector3 zero => new Vector3(0, 0, 0);
         public static implicit operator N.Vector3(Vector3 v) => new(v.x, v.y, v.z);
         public static implicit operator Vector3(N.Vector3 v) => new(v.X, v.Y, v.Z);
         public static Vector3 operator +(Vector3 a, Vector3 b) => N.Vector3.Add(a, b);

@@ -3,7 +3,7 @@ using UnityEngine;
 public class CameraReset : MonoBehaviour
 {
     
-    public Vector3 startposition = new Vector3(0,0,0);
+    public Vector3 startposition = Vector3.zero;
     void Start()
     {
         
