@@ -47,10 +47,10 @@ Call("Start");
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-    string[] f = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-    Input.keysDown = f[0] == "-" ? new() : f[0].Split('+').Select(Enum.Parse<KeyCode>).ToHashSet();
-    InputTracking.headPosition = new Vector3(float.Parse(f[1]), float.Parse(f[2]), float.Parse(f[3]));
-    InputTracking.headRotation = Quaternion.Euler(0, float.Parse(f[4]), 0);
+    string[] fields = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+    Input.keysDown = fields[0] == "-" ? new() : fields[0].Split('+').Select(Enum.Parse<KeyCode>).ToHashSet();
+    InputTracking.headPosition = new Vector3(float.Parse(fields[1]), float.Parse(fields[2]), float.Parse(fields[3]));
+    InputTracking.headRotation = Quaternion.Euler(0, float.Parse(fields[4]), 0);
     camera.transform.localRotation = InputTracking.GetLocalRotation(XRNode.Head);
     if (!InputTracking.disablePositionalTracking)
     {
